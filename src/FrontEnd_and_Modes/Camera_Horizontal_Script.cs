@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class Camera_Horizontal_Script : MonoBehaviour {
+			
+	public Transform Target_Transform;
+	
+	
+	public new void Update () {
+		transform.position = Target_Transform.position;
+		transform.rotation = transform.rotation * Quaternion.AngleAxis(Input.GetAxis("Horizontal2"),
+		new Vector3(0, 1, 0));
+	}
+}

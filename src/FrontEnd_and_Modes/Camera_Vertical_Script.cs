@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Camera_Vertical_Script : MonoBehaviour {
+	
+	public new void Update () => transform.localRotation = transform.localRotation 
+	* Quaternion.AngleAxis(-Input.GetAxis("Vertical2"), new Vector3(1, 0, 0));
+}
