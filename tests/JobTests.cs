@@ -11,7 +11,7 @@ public class JobTests {
 		return shown;
 	}
 	[Theory]
-	[InlineData("Vertical=1*21", "wheel (79.88, 53.25, 0.00)")]
+	[InlineData("Vertical=1*21", "wheel (96.00, 0.00, 0.00)")]
 	[InlineData("hit 2*31", "buffer 0.158")]
 	[InlineData("hit 2*31|*200", "buffer -0.142")]
 	[InlineData("tilt 45", "joints  |")]
@@ -27,7 +27,7 @@ public class JobTests {
 	[InlineData("mouse 1; Mouse Y=100*2", "orbit (0.00, 2.57, -17.93)")]
 	[InlineData("", "sun True | gui RealZD Simulator, [Новая игры], [ВКЛ/ВЫКЛ Солнце], [Настройки], [Выход]")]
 	[InlineData("click 30 90", "sun False")]
-	[InlineData("Vertical=1|click 30 50|", "wheel (0.00, 6.00, 0.00)")]
+	[InlineData("Vertical=1|click 30 50|", "wheel (0.00, 0.00, 0.00)")]
 	[InlineData("click 30 130|click 300 105|click 50 155", "gui Options, Bullet Impulse, 355, Shoot Delay, 0.1,")]
 	[InlineData("click 30 130|click 700 500", "Impulse, 300, Shoot Delay, 1,")]
 	[InlineData("click 30 130|click 30 200|", "[Выход]")]
@@ -36,10 +36,11 @@ public class JobTests {
 	public void TrainStartSetsItsLayers() => Assert.Equal(new[] { (0, 8) }, Physics.ignoredLayers);
 	[Fact]
 	public void BufferOfACarTurned180MovesTheOtherWay() {
+		Play("hit 2*5");
 		var car = GameObject.Find("FlatCar").transform;
 		car.localRotation = Quaternion.Euler(0, 180, 0);
 		((FlatCar_Buffer_Move_Script)car.GetComponent(typeof(FlatCar_Buffer_Move_Script))).Start();
-		Assert.Contains("buffer -0.160", Play("hit 2"));
+		Assert.Contains("buffer -0.140", Play("hit 2*9"));
 	}
 	[Fact]
 	public void QuitEnds() {

@@ -11,6 +11,6 @@ public class Train_Move_Script : MonoBehaviour {
 	}
 
 	public new void FixedUpdate() {
-		if (Flag) rigidbody.AddRelativeTorque(Input.GetAxis("Vertical") * 9, 6, 0);
+		if (Flag) rigidbody.AddRelativeTorque(Input.GetAxis("Vertical") * 9, 0, 0);
 	}
 }

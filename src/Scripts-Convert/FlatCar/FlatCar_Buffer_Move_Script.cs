@@ -26,7 +26,7 @@ public class FlatCar_Buffer_Move_Script : MonoBehaviour {
 
 	public new void Update() {
 		if (Buffer_Flag) { 
-			if (!(Buffer.localPosition.z >= 0.14f)) {
+			if (!(Buffer.localPosition.z * Reverse >= 0.14f)) {
 				Buffer.localPosition = Buffer.localPosition +
 				new Vector3(0, 0, Velocity);
 				Buffer_Collider.center = Buffer_Collider.center +
