@@ -11,9 +11,9 @@ public class GuiControl : MonoBehaviour {
 	public Rect SolnceRect;
 	public Rect BuferFonariRect;
 
-	private bool optionsMode = new bool();
-	public object _Bufer;
-	public object _Solnce;
+	private bool optionsMode;
+	public GameObject _Bufer;
+	public GameObject _Solnce;
 	public float _bulletImpulse = 300;
 	public float _shootDelay = 1;
  
@@ -32,7 +32,7 @@ public class GuiControl : MonoBehaviour {
 				Application.LoadLevel (0);
 			// Солнце
 			if(GUI.Button (SolnceRect, "ВКЛ/ВЫКЛ Солнце")) {
-				((GameObject)_Solnce).active = !((GameObject)_Solnce).active;
+				_Solnce.active = !_Solnce.active;
 			}
 			// меню опций 
 			if (GUI.Button (optionsRect, "Настройки"))
