@@ -52,9 +52,10 @@ public class GameObject : Object {
 public class Component : Object {
 	public GameObject gameObject;
 	public Transform transform => gameObject.transform;
-	public Rigidbody rigidbody => (Rigidbody)GetComponent(typeof(Rigidbody));
-	public HingeJoint hingeJoint => (HingeJoint)GetComponent(typeof(HingeJoint));
+	public Rigidbody rigidbody => GetComponent<Rigidbody>();
+	public HingeJoint hingeJoint => GetComponent<HingeJoint>();
 	public Component GetComponent(Type type) => gameObject.components.Find(type.IsInstanceOfType);
+	public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 }
 public class MonoBehaviour : Component { }
 public class Joint : Component { }

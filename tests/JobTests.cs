@@ -39,7 +39,7 @@ public class JobTests {
 		Play("hit 2*5");
 		var car = GameObject.Find("FlatCar").transform;
 		car.localRotation = Quaternion.Euler(0, 180, 0);
-		((FlatCar_Buffer_Move_Script)car.GetComponent(typeof(FlatCar_Buffer_Move_Script))).Start();
+		car.GetComponent<FlatCar_Buffer_Move_Script>().Start();
 		Assert.Contains("buffer -0.140", Play("hit 2*9"));
 	}
 	[Fact]

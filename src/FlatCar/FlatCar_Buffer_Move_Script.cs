@@ -11,7 +11,7 @@ public class FlatCar_Buffer_Move_Script : MonoBehaviour {
 	
 	public new void Start () {
 		Buffer = transform.Find("Buffer");
-		Buffer_Collider = (BoxCollider) GetComponent(typeof(BoxCollider));
+		Buffer_Collider = GetComponent<BoxCollider>();
 		if (transform.localEulerAngles.y == 180) Reverse = -1;
 	}
 	
