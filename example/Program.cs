@@ -11,7 +11,7 @@ public static class Program {
 	public static void Load() {
 		GameObject.all.Clear();
 		Application.levelToLoad = -1;
-		var train = Child("Train", null, new Vector3(0, 1, 0));
+		var train = Child("Train", null, Vector3.up);
 		train.AddComponent<Rigidbody>();
 		train.AddComponent<Train_Move_Script>().Flag = true;
 		var car = new GameObject("FlatCar");

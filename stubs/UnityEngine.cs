@@ -6,6 +6,7 @@ namespace UnityEngine;
 public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
 public struct Vector3(float x, float y, float z) {
 	public float x = x, y = y, z = z;
+	public static readonly Vector3 up = new(0, 1, 0), right = new(1, 0, 0);
 	internal Vector3(Num.Vector3 v) : this(v.X, v.Y, v.Z) { }
 	internal Num.Vector3 N => new(x, y, z);
 	public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.N + b.N);

@@ -8,6 +8,6 @@ public class Camera_Horizontal_Script : MonoBehaviour {
 	public new void Update () {
 		transform.position = Target_Transform.position;
 		transform.rotation = transform.rotation * Quaternion.AngleAxis(Input.GetAxis("Horizontal2"),
-		new Vector3(0, 1, 0));
+		Vector3.up);
 	}
 }

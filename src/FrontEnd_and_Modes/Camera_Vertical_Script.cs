@@ -3,5 +3,5 @@ using UnityEngine;
 public class Camera_Vertical_Script : MonoBehaviour {
 	
 	public new void Update () => transform.localRotation = transform.localRotation 
-	* Quaternion.AngleAxis(-Input.GetAxis("Vertical2"), new Vector3(1, 0, 0));
+	* Quaternion.AngleAxis(-Input.GetAxis("Vertical2"), Vector3.right);
 }
